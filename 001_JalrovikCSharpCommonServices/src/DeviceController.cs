@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using System.Net.NetworkInformation;
 using Fenvevo.Device.Applications.AddDeviceWizard;
@@ -327,6 +328,67 @@ namespace Jalrovik.CSharp.Common.Services
             return result;
         }
 
+        public List<AccessPoint> GetWiFiAccessPoints(string deviceIP, USERTOKEN_ENTRY userToken)
+        {
+            Log.Info(">>>>> GetWiFiAccessPoints()");
+
+            List<AccessPoint> accessPoints = new List<AccessPoint>();
+            if (userToken == null)
+            {
+                Log.Info("GetWiFiAccessPoints() User token is null!");
+                return accessPoints;
+            }
+
+            try
+            {
+                DeviceSettingService deviceSettingService = new DeviceSettingService(IPAddressValidator.WrapIP(deviceIP));
+                deviceSettingService.UserToken = userToken;
+                deviceSettingService.Timeout = 60000;
+
+                //create_wifi_access_point_enumerationRequest
+                create_wifi_access_point_enumerationRequest create_wifi_access_point_enumerationRequest = new create_wifi_access_point_enumerationRequest();
+                create_wifi_access_point_enumerationRequest.number = 10;
+                create_wifi_access_point_enumerationResponse create_wifi_access_point_enumerationResponse = deviceSettingService.create_wifi_access_point_enumeration(create_wifi_access_point_enumerationRequest);
+                Log.Info("GetWiFiAccessPoints() create_wifi_access_point_enumeration Result = " + create_wifi_access_point_enumerationResponse.result.ToString());
+
+                if (create_wifi_access_point_enumerationResponse.result == RESULT_CODE_TYPE.SUCCESS)
+                {
+                    //get_wifi_access_point_informationRequest: each answer holds the next entries, an empty one ends the list
+                    get_wifi_access_point_informationRequest get_wifi_access_point_informationRequest = new get_wifi_access_point_informationRequest();
+                    get_wifi_access_point_informationRequest.enumeration = create_wifi_access_point_enumerationResponse.enumeration;
+                    get_wifi_access_point_informationResponse get_wifi_access_point_informationResponse;
+                    do
+                    {
+                        get_wifi_access_point_informationResponse = deviceSettingService.get_wifi_access_point_information(get_wifi_access_point_informationRequest);
+                        WIFI_ACCESS_POINT_INFORMATION_ENTRY[] entries = (get_wifi_access_point_informationResponse.result == RESULT_CODE_TYPE.SUCCESS) ?
+                            get_wifi_access_point_informationResponse.wifi_access_point_information : null;
+                        if (entries == null || entries.Length == 0)
+                        {
+                            break;
+                        }
+                        foreach (WIFI_ACCESS_POINT_INFORMATION_ENTRY entry in entries)
+                        {
+                            accessPoints.Add(MapToAccessPoint(entry));
+                        }
+                    } while (true);
+
+                    //destroy_wifi_access_point_enumerationRequest
+                    destroy_wifi_access_point_enumerationRequest destroy_wifi_access_point_enumerationRequest = new destroy_wifi_access_point_enumerationRequest();
+                    destroy_wifi_access_point_enumerationRequest.enumeration = create_wifi_access_point_enumerationResponse.enumeration;
+                    destroy_wifi_access_point_enumerationResponse destroy_wifi_access_point_enumerationResponse = deviceSettingService.destroy_wifi_access_point_enumeration(destroy_wifi_access_point_enumerationRequest);
+                    Log.Info("GetWiFiAccessPoints() destroy_wifi_access_point_enumeration Result = " + destroy_wifi_access_point_enumerationResponse.result.ToString());
+                }
+            }
+            catch (Exception e)
+            {
+                Log.Error("GetWiFiAccessPoints() Exception: ", e);
+            }
+
+            Log.Info("GetWiFiAccessPoints() access points: " + accessPoints.Count);
+            Log.Info("<<<<< GetWiFiAccessPoints()");
+            return accessPoints;
+        }
+
         private AUTHENTICATION_TYPE GetDeviceAuthenticationType(AuthenticationAuthorizationService authenticationAuthorizationService)
         {
             // Stays LOCAL_AUTHENTICATION when the status call fails, throws, or reports OFF or an
@@ -543,8 +605,8 @@ namespace Jalrovik.CSharp.Common.Services
             // fall back to OPEN.
             switch (auth)
             {
-                case Dot11AuthAlgorithm.Open:
-                    if (encryption == Dot11CipherAlgorithm.NONE)
+                case Dot11AuthAlgorithm.IEEE80211_Open:
+                    if (encryption == Dot11CipherAlgorithm.None)
                     {
                         lanSecurity = WIRELESS_LAN_SECURITY_TYPE.OPEN;
                     }
@@ -602,6 +664,64 @@ namespace Jalrovik.CSharp.Common.Services
             }
 
             return lanSecurity;
+        }
+
+        /// <summary>
+        /// The reverse of MapToLanSecurity: an access point as the device lists it.
+        /// </summary>
+        private AccessPoint MapToAccessPoint(WIFI_ACCESS_POINT_INFORMATION_ENTRY entry)
+        {
+            AccessPoint accessPoint = new AccessPoint();
+            accessPoint.SSID = entry.ssid;
+            accessPoint.BSSID = entry.bssid;
+            accessPoint.SignalStrength = entry.signal_strength;
+            accessPoint.Encryption = Dot11CipherAlgorithm.CCMP;
+
+            switch (entry.security)
+            {
+                case WIRELESS_LAN_SECURITY_TYPE.WEP:
+                    accessPoint.Security = Dot11AuthAlgorithm.IEEE80211_Open;
+                    accessPoint.Encryption = Dot11CipherAlgorithm.WEP;
+                    break;
+
+                case WIRELESS_LAN_SECURITY_TYPE.WPA2_WPA_PSK_TKIP_AES:
+                case WIRELESS_LAN_SECURITY_TYPE.WPA2_WPA_PSK_AES:
+                    accessPoint.Security = Dot11AuthAlgorithm.WPA_PSK;
+                    break;
+
+                case WIRELESS_LAN_SECURITY_TYPE.WPA2_WPA_EAP_TKIP_AES:
+                case WIRELESS_LAN_SECURITY_TYPE.WPA2_WPA_EAP_AES:
+                    accessPoint.Security = Dot11AuthAlgorithm.WPA;
+                    break;
+
+                case WIRELESS_LAN_SECURITY_TYPE.WPA3_SAE_AES:
+                    accessPoint.Security = Dot11AuthAlgorithm.WPA3_SAE;
+                    break;
+
+                case WIRELESS_LAN_SECURITY_TYPE.WPA3_WPA2_SAE_PSK_AES:
+                    accessPoint.Security = Dot11AuthAlgorithm.WPA3_WPA2_PSK;
+                    break;
+
+                case WIRELESS_LAN_SECURITY_TYPE.WPA2_EAP_AES:
+                    accessPoint.Security = Dot11AuthAlgorithm.RSNA;
+                    break;
+
+                case WIRELESS_LAN_SECURITY_TYPE.WPA2_PSK_AES:
+                    accessPoint.Security = Dot11AuthAlgorithm.RSNA_PSK;
+                    break;
+
+                default:
+                    accessPoint.Security = Dot11AuthAlgorithm.IEEE80211_Open;
+                    accessPoint.Encryption = Dot11CipherAlgorithm.None;
+                    break;
+            }
+
+            if (entry.security == WIRELESS_LAN_SECURITY_TYPE.WPA2_WPA_PSK_TKIP_AES || entry.security == WIRELESS_LAN_SECURITY_TYPE.WPA2_WPA_EAP_TKIP_AES)
+            {
+                accessPoint.Encryption = Dot11CipherAlgorithm.TKIP;
+            }
+
+            return accessPoint;
         }
 
         private WEP_KEY_INDEX_TYPE MapToWEPKeyIndex(int index)
