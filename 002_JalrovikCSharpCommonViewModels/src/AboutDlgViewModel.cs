@@ -76,6 +76,7 @@ namespace Jalrovik.CSharp.Common.ViewModels
 
         private void AboutOpen()
         {
+            MessageDialog.ShowAbout();
         }
 
 

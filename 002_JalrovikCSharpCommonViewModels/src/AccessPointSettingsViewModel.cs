@@ -194,7 +194,7 @@ namespace Jalrovik.CSharp.Common.ViewModels
                 return new RelayCommand(o => ((Window)o).Close(), o => true);
             }
         }
-        public Visibility IsUSBMode { get { return (mainVM.ApplicationData.ApplicationMode == ApplicationData.Connection.USB) ? Visibility.Collapsed : Visibility.Visible; } }
+        public Visibility IsUSBMode { get { return (mainVM.ApplicationData.ApplicationMode == ApplicationData.Connection.USBConnection) ? Visibility.Collapsed : Visibility.Visible; } }
         public ICommand AboutDialog
         {
             get
@@ -204,6 +204,7 @@ namespace Jalrovik.CSharp.Common.ViewModels
         }
         private void AboutOpen()
         {
+            MessageDialog.ShowAbout();
         }
         #endregion
 
@@ -574,7 +575,7 @@ namespace Jalrovik.CSharp.Common.ViewModels
                     // after the work finishes.
                     Thread closeMsgbox = new Thread(() =>
                     {
-                        if (mainVM.ApplicationData.ApplicationMode != ApplicationData.Connection.USB)
+                        if (mainVM.ApplicationData.ApplicationMode != ApplicationData.Connection.USBConnection)
                         {
                             ConnectWiFiAccessPoint();
                         }
@@ -603,7 +604,7 @@ namespace Jalrovik.CSharp.Common.ViewModels
                 selectedAccessPoint.SSID, selectedAccessPoint.BSSID, selectedAccessPoint.Security.ToString()));
             // The initial value is overwritten by the out parameter; a null token means the login
             // failed, and the same error as a rejected setting is shown in that case.
-            var result = DeviceController.LoginResult.UNKNOW_ERROR;
+            var result = DeviceController.LoginResult.NOT_VALID_USER;
             var newUserToken = deviceController.LoginViaUserInput(targetDevice.IP, mainVM.Username,
 				mainVM.Password, mainVM.AuthMode, out result);
             mainVM.UserToken = newUserToken;
@@ -702,6 +703,8 @@ namespace Jalrovik.CSharp.Common.ViewModels
             if (!MockClientToolMode)
             {
                 Log.Info("ConnectToAccessPoint() Method START");
+                // The device's list is read first, so that the lookup below finds the network.
+                GetAccessPointsNew();
                 mainVM.IsASetAccessPointsProcess = true;
                 mainVM.IsAGetAccessPointsProcess = false;
                 var index = 0;

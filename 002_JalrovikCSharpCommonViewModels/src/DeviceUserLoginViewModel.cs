@@ -99,6 +99,7 @@ namespace Jalrovik.CSharp.Common.ViewModels
         
         void AboutOpen()
         {
+            MessageDialog.ShowAbout();
         }
         #endregion Commands
 
@@ -181,9 +182,9 @@ namespace Jalrovik.CSharp.Common.ViewModels
             // Local authentication only when the local option is checked; in every other case,
             // including when neither option is checked, remote mode is used.
             DeviceController.AuthMode authMode = (UseLocalIsChecked == true) ?
-                                                    DeviceController.AuthMode.LOGIN_MODE_LOCAL :
-                                                    DeviceController.AuthMode.LOGIN_MODE_REMOTE;
-            DeviceController.LoginResult loginResult = LoginResult.Failed;
+                                                    DeviceController.AuthMode.UseLocal :
+                                                    DeviceController.AuthMode.UseDeviceSettings;
+            DeviceController.LoginResult loginResult = LoginResult.NOT_VALID_USER;
             USERTOKEN_ENTRY token  = deviceController.LoginViaUserInput(targetDevice.IP, Username, Password, authMode, out loginResult);
             // The token is stored on the main view model even when it is null, so a failed login
             // replaces any earlier token.
@@ -235,13 +236,13 @@ namespace Jalrovik.CSharp.Common.ViewModels
                         {
                             // Success yields an empty message so no dialog appears; any unknown
                             // result falls back to the generic login error.
-                            case LoginResult.Success:
+                            case LoginResult.SUCCESS:
                                 errMsg = string.Empty;
                                 break;
-                            case LoginResult.NotAdmin:
+                            case LoginResult.NOT_ALLOWED_USER:
                                 errMsg = Resources.ERR_USER_NOT_ADMIN;
                                 break;
-                            case LoginResult.Failed:
+                            case LoginResult.NOT_VALID_USER:
                             default:
                                 errMsg = Resources.ERR_LOGIN;
                                 break;

@@ -88,7 +88,7 @@ namespace Jalrovik.CSharp.Common.ViewModels
         public void NextPage()
         {
             // if it is network mode and if no device ip is specified
-            if (mainVM.ApplicationData.ApplicationMode == Models.ApplicationData.Connection.NETWORK &&
+            if (mainVM.ApplicationData.ApplicationMode == Models.ApplicationData.Connection.NetworkConnection &&
                 string.IsNullOrEmpty(mainVM.ApplicationData.DeviceIP))
             {
                 // Same local inclusive discovery as easy setup, but device selection gets false,
@@ -115,7 +115,7 @@ namespace Jalrovik.CSharp.Common.ViewModels
         {
             get
             {
-                if (mainVM.ApplicationData.ApplicationMode == Common.Models.ApplicationData.Connection.USB)
+                if (mainVM.ApplicationData.ApplicationMode == Common.Models.ApplicationData.Connection.USBConnection)
                 {
                     return Visibility.Visible;
                 }
@@ -139,6 +139,7 @@ namespace Jalrovik.CSharp.Common.ViewModels
 
         private void AboutOpen()
         {
+            MessageDialog.ShowAbout();
         }
 
     }

@@ -112,12 +112,12 @@ namespace WifiSetupToolMain
                 applicationData.DriverName = e.Args[1];
                 applicationData.ModelName = e.Args[2];
                 applicationData.DeviceIP = e.Args[3];
-                applicationData.ApplicationMode = ApplicationData.Connection.TCPIP;
+                applicationData.ApplicationMode = ApplicationData.Connection.NetworkConnection;
 
                 // Any address containing "USB" (case-sensitive) switches to USB mode. Otherwise
                 // TCP/IP is kept.
                 if (applicationData.DeviceIP.Contains("USB"))
-                    applicationData.ApplicationMode = ApplicationData.Connection.USB;
+                    applicationData.ApplicationMode = ApplicationData.Connection.USBConnection;
             }            
 
             WifiSetupToolMainWindowView mainWindow = new WifiSetupToolMainWindowView(applicationData);

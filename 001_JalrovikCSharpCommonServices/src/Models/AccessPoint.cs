@@ -9,7 +9,10 @@ namespace Jalrovik.CSharp.Common.Models
     public class AccessPoint
     {
         public string SSID { get; set; }
-        public string BSSID { get; set; }
+        /// <summary>
+        /// Twelve zeros mark a network that the user typed.
+        /// </summary>
+        public string BSSID { get; set; } = "000000000000";
         public Dot11AuthAlgorithm Security { get; set; }
         public Dot11CipherAlgorithm Encryption { get; set; }
         public int NetworkAuthIndex { get; set; }
