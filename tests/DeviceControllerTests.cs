@@ -54,8 +54,9 @@ namespace WifiSetupTool.Tests
         {
             DeviceController.LoginResult result;
 
+            // No reply reads as a refused login.
             Assert.Null(Login("Admin", "Admin", out result));
-            Assert.NotEqual(DeviceController.LoginResult.SUCCESS, result);
+            Assert.Equal(DeviceController.LoginResult.NOT_VALID_USER, result);
         }
 
         [Fact]

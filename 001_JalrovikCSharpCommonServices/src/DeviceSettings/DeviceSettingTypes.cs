@@ -855,19 +855,8 @@ namespace Jalrovik.CSharp.Common.Services.DeviceSettings
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class get_service_informationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal get_service_informationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public get_service_informationResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((get_service_informationResponse)(this.results[0]));
-            }
         }
     }
 
@@ -881,19 +870,8 @@ namespace Jalrovik.CSharp.Common.Services.DeviceSettings
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class restart_deviceCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal restart_deviceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public restart_deviceResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((restart_deviceResponse)(this.results[0]));
-            }
         }
     }
 
@@ -907,19 +885,8 @@ namespace Jalrovik.CSharp.Common.Services.DeviceSettings
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class restart_networkCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal restart_networkCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public restart_networkResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((restart_networkResponse)(this.results[0]));
-            }
         }
     }
 
@@ -933,19 +900,8 @@ namespace Jalrovik.CSharp.Common.Services.DeviceSettings
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class reset_factory_defaultCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal reset_factory_defaultCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public reset_factory_defaultResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((reset_factory_defaultResponse)(this.results[0]));
-            }
         }
     }
 
@@ -959,19 +915,8 @@ namespace Jalrovik.CSharp.Common.Services.DeviceSettings
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class get_option_kit_informationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal get_option_kit_informationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public get_option_kit_informationResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((get_option_kit_informationResponse)(this.results[0]));
-            }
         }
     }
 
@@ -985,19 +930,8 @@ namespace Jalrovik.CSharp.Common.Services.DeviceSettings
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class activate_option_kitCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal activate_option_kitCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public activate_option_kitResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((activate_option_kitResponse)(this.results[0]));
-            }
         }
     }
 
@@ -1011,19 +945,8 @@ namespace Jalrovik.CSharp.Common.Services.DeviceSettings
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class register_to_google_cloud_printCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal register_to_google_cloud_printCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public register_to_google_cloud_printResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((register_to_google_cloud_printResponse)(this.results[0]));
-            }
         }
     }
 
@@ -1037,19 +960,8 @@ namespace Jalrovik.CSharp.Common.Services.DeviceSettings
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class unregister_from_google_cloud_printCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal unregister_from_google_cloud_printCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public unregister_from_google_cloud_printResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((unregister_from_google_cloud_printResponse)(this.results[0]));
-            }
         }
     }
 
@@ -1063,19 +975,8 @@ namespace Jalrovik.CSharp.Common.Services.DeviceSettings
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class check_google_cloud_print_registration_statusCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal check_google_cloud_print_registration_statusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public check_google_cloud_print_registration_statusResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((check_google_cloud_print_registration_statusResponse)(this.results[0]));
-            }
         }
     }
 
@@ -1089,19 +990,8 @@ namespace Jalrovik.CSharp.Common.Services.DeviceSettings
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class create_wifi_access_point_enumerationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal create_wifi_access_point_enumerationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public create_wifi_access_point_enumerationResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((create_wifi_access_point_enumerationResponse)(this.results[0]));
-            }
         }
     }
 
@@ -1115,19 +1005,8 @@ namespace Jalrovik.CSharp.Common.Services.DeviceSettings
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class get_wifi_access_point_informationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal get_wifi_access_point_informationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public get_wifi_access_point_informationResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((get_wifi_access_point_informationResponse)(this.results[0]));
-            }
         }
     }
 
@@ -1141,19 +1020,8 @@ namespace Jalrovik.CSharp.Common.Services.DeviceSettings
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class destroy_wifi_access_point_enumerationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal destroy_wifi_access_point_enumerationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public destroy_wifi_access_point_enumerationResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((destroy_wifi_access_point_enumerationResponse)(this.results[0]));
-            }
         }
     }
 
@@ -1167,19 +1035,8 @@ namespace Jalrovik.CSharp.Common.Services.DeviceSettings
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class connect_wifi_access_pointCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal connect_wifi_access_pointCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public connect_wifi_access_pointResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((connect_wifi_access_pointResponse)(this.results[0]));
-            }
         }
     }
 
@@ -1193,19 +1050,8 @@ namespace Jalrovik.CSharp.Common.Services.DeviceSettings
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class check_wifi_access_point_link_statusCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal check_wifi_access_point_link_statusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public check_wifi_access_point_link_statusResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((check_wifi_access_point_link_statusResponse)(this.results[0]));
-            }
         }
     }
 }
