@@ -356,21 +356,20 @@ namespace Jalrovik.CSharp.Common.Services
                     //get_wifi_access_point_informationRequest: each answer holds the next entries, an empty one ends the list
                     get_wifi_access_point_informationRequest get_wifi_access_point_informationRequest = new get_wifi_access_point_informationRequest();
                     get_wifi_access_point_informationRequest.enumeration = create_wifi_access_point_enumerationResponse.enumeration;
-                    get_wifi_access_point_informationResponse get_wifi_access_point_informationResponse;
+                    WIFI_ACCESS_POINT_INFORMATION_ENTRY[] entries;
                     do
                     {
-                        get_wifi_access_point_informationResponse = deviceSettingService.get_wifi_access_point_information(get_wifi_access_point_informationRequest);
-                        WIFI_ACCESS_POINT_INFORMATION_ENTRY[] entries = (get_wifi_access_point_informationResponse.result == RESULT_CODE_TYPE.SUCCESS) ?
+                        get_wifi_access_point_informationResponse get_wifi_access_point_informationResponse = deviceSettingService.get_wifi_access_point_information(get_wifi_access_point_informationRequest);
+                        entries = (get_wifi_access_point_informationResponse.result == RESULT_CODE_TYPE.SUCCESS) ?
                             get_wifi_access_point_informationResponse.wifi_access_point_information : null;
-                        if (entries == null || entries.Length == 0)
+                        if (entries != null)
                         {
-                            break;
+                            foreach (WIFI_ACCESS_POINT_INFORMATION_ENTRY entry in entries)
+                            {
+                                accessPoints.Add(MapToAccessPoint(entry));
+                            }
                         }
-                        foreach (WIFI_ACCESS_POINT_INFORMATION_ENTRY entry in entries)
-                        {
-                            accessPoints.Add(MapToAccessPoint(entry));
-                        }
-                    } while (true);
+                    } while (entries != null && entries.Length > 0);
 
                     //destroy_wifi_access_point_enumerationRequest
                     destroy_wifi_access_point_enumerationRequest destroy_wifi_access_point_enumerationRequest = new destroy_wifi_access_point_enumerationRequest();
@@ -675,7 +674,6 @@ namespace Jalrovik.CSharp.Common.Services
             accessPoint.SSID = entry.ssid;
             accessPoint.BSSID = entry.bssid;
             accessPoint.SignalStrength = entry.signal_strength;
-            accessPoint.Encryption = Dot11CipherAlgorithm.CCMP;
 
             switch (entry.security)
             {
@@ -685,40 +683,49 @@ namespace Jalrovik.CSharp.Common.Services
                     break;
 
                 case WIRELESS_LAN_SECURITY_TYPE.WPA2_WPA_PSK_TKIP_AES:
+                    accessPoint.Security = Dot11AuthAlgorithm.WPA_PSK;
+                    accessPoint.Encryption = Dot11CipherAlgorithm.TKIP;
+                    break;
+
                 case WIRELESS_LAN_SECURITY_TYPE.WPA2_WPA_PSK_AES:
                     accessPoint.Security = Dot11AuthAlgorithm.WPA_PSK;
+                    accessPoint.Encryption = Dot11CipherAlgorithm.CCMP;
                     break;
 
                 case WIRELESS_LAN_SECURITY_TYPE.WPA2_WPA_EAP_TKIP_AES:
+                    accessPoint.Security = Dot11AuthAlgorithm.WPA;
+                    accessPoint.Encryption = Dot11CipherAlgorithm.TKIP;
+                    break;
+
                 case WIRELESS_LAN_SECURITY_TYPE.WPA2_WPA_EAP_AES:
                     accessPoint.Security = Dot11AuthAlgorithm.WPA;
+                    accessPoint.Encryption = Dot11CipherAlgorithm.CCMP;
                     break;
 
                 case WIRELESS_LAN_SECURITY_TYPE.WPA3_SAE_AES:
                     accessPoint.Security = Dot11AuthAlgorithm.WPA3_SAE;
+                    accessPoint.Encryption = Dot11CipherAlgorithm.CCMP;
                     break;
 
                 case WIRELESS_LAN_SECURITY_TYPE.WPA3_WPA2_SAE_PSK_AES:
                     accessPoint.Security = Dot11AuthAlgorithm.WPA3_WPA2_PSK;
+                    accessPoint.Encryption = Dot11CipherAlgorithm.CCMP;
                     break;
 
                 case WIRELESS_LAN_SECURITY_TYPE.WPA2_EAP_AES:
                     accessPoint.Security = Dot11AuthAlgorithm.RSNA;
+                    accessPoint.Encryption = Dot11CipherAlgorithm.CCMP;
                     break;
 
                 case WIRELESS_LAN_SECURITY_TYPE.WPA2_PSK_AES:
                     accessPoint.Security = Dot11AuthAlgorithm.RSNA_PSK;
+                    accessPoint.Encryption = Dot11CipherAlgorithm.CCMP;
                     break;
 
                 default:
                     accessPoint.Security = Dot11AuthAlgorithm.IEEE80211_Open;
                     accessPoint.Encryption = Dot11CipherAlgorithm.None;
                     break;
-            }
-
-            if (entry.security == WIRELESS_LAN_SECURITY_TYPE.WPA2_WPA_PSK_TKIP_AES || entry.security == WIRELESS_LAN_SECURITY_TYPE.WPA2_WPA_EAP_TKIP_AES)
-            {
-                accessPoint.Encryption = Dot11CipherAlgorithm.TKIP;
             }
 
             return accessPoint;
