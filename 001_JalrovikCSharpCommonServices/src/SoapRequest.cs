@@ -21,7 +21,7 @@ namespace Jalrovik.CSharp.Common.Services
 	public class SoapRequest
 	{
 		public const string ENVELOPE_NAMESPACE = "http://www.w3.org/2003/05/soap-envelope";
-		public const string ENVELOPE_PREFIX = "env";
+		private const string ENVELOPE_PREFIX = "env";
 
 		private readonly string prefix;
 		private readonly string method;
