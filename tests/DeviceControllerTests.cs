@@ -89,18 +89,19 @@ namespace WifiSetupTool.Tests
         [Fact]
         public void ListsAccessPointsThePrinterSees()
         {
-            StartPrinter(true);
+            // More access points than one batch of the enumeration (10) holds.
+            StartPrinter(true, string.Concat(Enumerable.Range(1, 12).Select(i => "<accessPoint ssid=\"AP" + i + "\" bssid=\"0011223344" + i.ToString("D2") + "\" security=\"WPA2_WPA_PSK_TKIP_AES\" signal=\"-" + (40 + i) + "\" />")));
             DeviceController.LoginResult result;
             USERTOKEN_ENTRY token = Login("Admin", "Admin", out result);
 
             var accessPoints = controller.GetWiFiAccessPoints(PrinterIP, token);
 
-            Assert.Equal(new[] { "HomeNetwork", "Office", "Legacy", "Guests" }, accessPoints.Select(a => a.SSID));
-            AccessPoint office = accessPoints[1];
-            Assert.Equal("001122334402", office.BSSID);
-            Assert.Equal(Dot11AuthAlgorithm.WPA_PSK, office.Security);
-            Assert.Equal(Dot11CipherAlgorithm.TKIP, office.Encryption);
-            Assert.Equal(-62, office.SignalStrength);
+            Assert.Equal(Enumerable.Range(1, 12).Select(i => "AP" + i), accessPoints.Select(a => a.SSID));
+            AccessPoint last = accessPoints[11];
+            Assert.Equal("001122334412", last.BSSID);
+            Assert.Equal(Dot11AuthAlgorithm.WPA_PSK, last.Security);
+            Assert.Equal(Dot11CipherAlgorithm.TKIP, last.Encryption);
+            Assert.Equal(-52, last.SignalStrength);
             Assert.Empty(controller.GetWiFiAccessPoints(PrinterIP, new USERTOKEN_ENTRY { token = "not held" }));
         }
 
@@ -138,7 +139,8 @@ namespace WifiSetupTool.Tests
 
         /// <summary>
         /// Each security type the printer lists comes back unchanged when the listed access point is
-        /// sent to it: the two mappings are each other's reverse.
+        /// sent to it: the two mappings are each other's reverse. The cipher listed is the one the
+        /// type names: none for OPEN, WEP for WEP, TKIP for the mixed TKIP/AES types, else CCMP.
         /// </summary>
         [Fact]
         public void SecurityMappingsAreEachOthersReverse()
@@ -153,6 +155,9 @@ namespace WifiSetupTool.Tests
             Assert.Equal(types.Count, accessPoints.Count);
             foreach (AccessPoint accessPoint in accessPoints)
             {
+                string type = accessPoint.SSID;
+                Assert.Equal(type == "OPEN" ? Dot11CipherAlgorithm.None : type == "WEP" ? Dot11CipherAlgorithm.WEP :
+                    type.Contains("TKIP") ? Dot11CipherAlgorithm.TKIP : Dot11CipherAlgorithm.CCMP, accessPoint.Encryption);
                 controller.ConnectWiFiAccessPoint(PrinterIP, token, accessPoint);
                 Assert.Equal(accessPoint.SSID, Printer.ReceivedAccessPoint.security.ToString());
             }

@@ -111,7 +111,7 @@ namespace WifiSetupTool.Tests
             DeviceController.LoginResult result;
             mainVM.UserToken = new DeviceController().LoginViaUserInput(PrinterIP, "Admin", "Admin", DeviceController.AuthMode.UseLocal, out result);
             string token = mainVM.UserToken.token;
-            mainVM.ApplicationData.DeviceIP = PrinterIP;
+            mainVM.UserTokenDeviceIP = PrinterIP;
             mainVM.SetupFinished = true;
 
             Assert.True(mainVM.CloseHandler());

@@ -189,6 +189,7 @@ namespace Jalrovik.CSharp.Common.ViewModels
             // The token is stored on the main view model even when it is null, so a failed login
             // replaces any earlier token.
             mainVM.UserToken = token;
+            mainVM.UserTokenDeviceIP = targetDevice.IP;
             if(token != null)
             {
                 if(deviceController.TurnOnWiFi(token, targetDevice.IP, mainVM.Parameters))

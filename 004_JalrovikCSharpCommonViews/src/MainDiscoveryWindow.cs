@@ -19,7 +19,10 @@ namespace Jalrovik.CSharp.Common.Views
             Owner = Application.Current.MainWindow;
             WindowStartupLocation = WindowStartupLocation.CenterOwner;
             DataContext = new DeviceSelectionViewModel(vm, false);
-            Content = new DeviceSelectionView();
+            DeviceSelectionView view = new DeviceSelectionView();
+            // The dialog has no page before it: no Back; its Cancel closes it.
+            view.btnBack.Visibility = Visibility.Collapsed;
+            Content = view;
 
             PropertyChangedEventHandler pageChanged = (sender, e) =>
             {
