@@ -113,6 +113,7 @@ namespace WifiSetupTool.Tests
             USERTOKEN_ENTRY token = Login("Admin", "Admin", out result);
             AccessPoint home = new AccessPoint { SSID = "HomeNetwork", Security = Dot11AuthAlgorithm.RSNA_PSK, Encryption = Dot11CipherAlgorithm.CCMP, PreSharedKey = "home-password" };
 
+            // The link comes up a second after the connect: the first answers say it is down.
             Assert.True(controller.ConnectWiFiAccessPoint(PrinterIP, token, home));
             Assert.Equal(WIRELESS_LAN_SECURITY_TYPE.WPA2_PSK_AES, Printer.ReceivedAccessPoint.security);
             Assert.Equal("home-password", Printer.ReceivedAccessPoint.pre_shared_key);

@@ -1,3 +1,5 @@
+using System;
+using System.Net;
 using Jalrovik.CSharp.Common.Services;
 using Jalrovik.CSharp.Common.Services.DeviceSettings;
 using Xunit;
@@ -26,17 +28,23 @@ namespace WifiSetupTool.Tests
         }
 
         /// <summary>
-        /// A reply that does not hold the type asked for is not read as that type: Invoke gives null.
+        /// A reply that does not hold the type asked for is not read as that type, and a printer
+        /// that does not answer gives no reply: Invoke throws for both. The client checks the
+        /// certificates of its own requests only, not those of the whole process.
         /// </summary>
         [Fact]
-        public void ReplyThatCannotBeReadGivesNull()
+        public void ReplyThatCannotBeReadOrIsMissingThrows()
         {
             StartPrinter(false);
             SoapClientService client = new SoapClientService("http://" + PrinterIP + ":9090/ws/km-wsdl/security/authentication_authorization");
             SoapRequest request = new SoapRequest("ns1", "get_authentication_status", AuthenticationAuthorizationService.@namespace);
 
-            Assert.Null(client.Invoke(request, typeof(logout_systemResponse)));
+            Assert.Throws<Exception>(() => client.Invoke(request, typeof(logout_systemResponse)));
             Assert.IsType<get_authentication_statusResponse>(client.Invoke(request, typeof(get_authentication_statusResponse)));
+            Assert.Null(ServicePointManager.ServerCertificateValidationCallback);
+
+            Printer.Dispose();
+            Assert.Throws<Exception>(() => client.Invoke(request, typeof(get_authentication_statusResponse)));
         }
     }
 }

@@ -54,8 +54,9 @@ namespace WifiSetupTool.Tests
             Assert.Equal(Dot11AuthAlgorithm.RSNA_PSK, accessPoint.Security);
             Assert.Equal(Dot11CipherAlgorithm.CCMP, accessPoint.Encryption);
 
-            // Open keeps its WEP choice.
+            // Open follows its WEP choice.
             settings.NetworkAuthentication = 0;
+            Assert.Equal(Dot11CipherAlgorithm.None, accessPoint.Encryption);
             settings.WEPEncryption = 1;
             Assert.False(settings.IsPresharedEnabled);
             Assert.Equal(Dot11CipherAlgorithm.WEP, accessPoint.Encryption);
@@ -64,13 +65,21 @@ namespace WifiSetupTool.Tests
         }
 
         [Fact]
-        public void WEPAccessPointOpensWithWEPAndNoneOpensEmpty()
+        public void AccessPointOpensWithItsCipherAndNoneOpensEmpty()
         {
             AccessPoint accessPoint = new AccessPoint { SSID = "Legacy", Security = Dot11AuthAlgorithm.IEEE80211_Open, Encryption = Dot11CipherAlgorithm.WEP };
             var settings = new AccessPointSettingsViewModel(mainVM, new Device("Printer", PrinterIP), accessPoint, false);
             Assert.Equal(0, settings.NetworkAuthentication);
             Assert.Equal(1, settings.WEPEncryption);
             Assert.False(settings.IsManual);
+
+            // WPA-PSK with AES, through both constructors (the second is USB mode's).
+            AccessPoint office = new AccessPoint { SSID = "Office", Security = Dot11AuthAlgorithm.WPA_PSK, Encryption = Dot11CipherAlgorithm.CCMP };
+            Assert.Equal(0, new AccessPointSettingsViewModel(mainVM, new Device("Printer", PrinterIP), office, false).Encryption);
+            Assert.Equal(Dot11CipherAlgorithm.CCMP, office.Encryption);
+            office = new AccessPoint { SSID = "Office", Security = Dot11AuthAlgorithm.WPA_PSK, Encryption = Dot11CipherAlgorithm.CCMP };
+            Assert.Equal(0, new AccessPointSettingsViewModel(mainVM, office, false).Encryption);
+            Assert.Equal(Dot11CipherAlgorithm.CCMP, office.Encryption);
 
             var typed = new AccessPointSettingsViewModel(mainVM, new Device("Printer", PrinterIP), null, false);
             Assert.True(typed.IsManual);

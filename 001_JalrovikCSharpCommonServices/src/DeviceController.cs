@@ -282,21 +282,19 @@ namespace Jalrovik.CSharp.Common.Services
                     // we will see the same dialog because the link is dow still.
 
                     count = 0;
-                    // Polls the link status until a call returns SUCCESS, for at most 480 attempts
-                    // at 0.5 s each. The loop stops on the first SUCCESS even if the link is down;
-                    // that case only clears result and does not keep waiting.
+                    // Polls the link status until a call returns SUCCESS with the link up, for at
+                    // most 480 attempts at 0.5 s each.
                     do
                     {
                         try
                         {
                             check_wifi_access_point_link_statusResponse = deviceSettingService.check_wifi_access_point_link_status(check_wifi_access_point_link_statusRequest);
-                            if(check_wifi_access_point_link_statusResponse != null && check_wifi_access_point_link_statusResponse.result == RESULT_CODE_TYPE.SUCCESS &&
-                                check_wifi_access_point_link_statusResponse.link_status == LINK_STATUS_TYPE.LINKDOWN)
+                            if(check_wifi_access_point_link_statusResponse != null && check_wifi_access_point_link_statusResponse.result == RESULT_CODE_TYPE.SUCCESS)
                             {
                                 // result starts as true, so reaching maxCount without any SUCCESS
-                                // still returns true. Only an explicit LINKDOWN marks the
-                                // connection as failed.
-                                result = false;
+                                // still returns true. Only a link still down at the last SUCCESS
+                                // marks the connection as failed.
+                                result = check_wifi_access_point_link_statusResponse.link_status != LINK_STATUS_TYPE.LINKDOWN;
                             }
                             // sleep every half second
                             Thread.Sleep(sleepTimeSpanInMs);
@@ -308,7 +306,8 @@ namespace Jalrovik.CSharp.Common.Services
                             count++;
                         }
                     }
-                    while (check_wifi_access_point_link_statusResponse != null && check_wifi_access_point_link_statusResponse.result != RESULT_CODE_TYPE.SUCCESS && count < maxCount);
+                    while (check_wifi_access_point_link_statusResponse != null && (check_wifi_access_point_link_statusResponse.result != RESULT_CODE_TYPE.SUCCESS ||
+                        check_wifi_access_point_link_statusResponse.link_status == LINK_STATUS_TYPE.LINKDOWN) && count < maxCount);
                     Log.Info("ConnectWiFiAccessPoint attempts: " + count);
                 }
                 else

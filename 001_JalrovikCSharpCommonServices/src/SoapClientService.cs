@@ -27,7 +27,6 @@ namespace Jalrovik.CSharp.Common.Services
 		{
 			Url = service;
 			Log = new LoggerService(typeof(SoapClientService));
-			ServicePointManager.ServerCertificateValidationCallback += new RemoteCertificateValidationCallback(ValidateServerCertificate);
 		}
 
 		/// <summary>
@@ -103,6 +102,7 @@ namespace Jalrovik.CSharp.Common.Services
 
 							return this.Invoke(request, retType, rootName, false);
 						}
+						throw we;
 					}
 				}
 			}
@@ -122,11 +122,19 @@ namespace Jalrovik.CSharp.Common.Services
 				{
 
 				}
-				throw new Exception(we1.Response != null ? we1.Response.ToString() : we1.Message, we1);
+				string message = we1.Message;
+				if (we1.Response != null)
+				{
+					// The error content the device sent, read before its response is released
+					message += " " + new StreamReader(we1.Response.GetResponseStream()).ReadToEnd();
+					we1.Response.Close();
+				}
+				throw new Exception(message, we1);
 			}
 			catch (Exception exception)
 			{
 				Log.Error("Invoke() Exception e.Message: ", exception);
+				throw;
 			}
 			finally
 			{
@@ -159,7 +167,7 @@ namespace Jalrovik.CSharp.Common.Services
 			HttpWebRequest webRequest = null;
 			we = null;
 
-			int attempts = 1;
+			int attempts = 0;
 			int maxAttempts = 2;
 			bool errorOccured = false;
 
@@ -179,10 +187,11 @@ namespace Jalrovik.CSharp.Common.Services
 					}
 
 					webRequest = (HttpWebRequest)GetWebRequest(new Uri(Url));
+					webRequest.ServerCertificateValidationCallback = ValidateServerCertificate;
 					webRequest.Proxy = new WebProxy();
 					webRequest.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; SV1; ..NET CLR 1.1.4322; InfoPath.1; .NET CLR 2.0.50727)";
-					webRequest.Accept = "en-us";
-					webRequest.Headers["Acccept-Language"] = "*/*";
+					webRequest.Accept = "*/*";
+					webRequest.Headers["Accept-Language"] = "en-us";
 					webRequest.KeepAlive = false;
 					webRequest.ContentType = "application/soap+xml";
 					webRequest.Method = "POST";
@@ -194,11 +203,10 @@ namespace Jalrovik.CSharp.Common.Services
 
 					byte[] bytes = Encoding.UTF8.GetBytes(request.GetRequest());
 					webRequest.ContentLength = bytes.Length;
-					Stream requestStream = webRequest.GetRequestStream();
-
-					requestStream.Write(bytes, 0, bytes.Length);
-					requestStream.Close();
-					requestStream.Dispose();
+					using (Stream requestStream = webRequest.GetRequestStream())
+					{
+						requestStream.Write(bytes, 0, bytes.Length);
+					}
 
 					errorOccured = true;
 				}
@@ -310,7 +318,7 @@ namespace Jalrovik.CSharp.Common.Services
 		}
 
 		/// <summary>
-		/// Server certificate validation callback; accepts every certificate
+		/// Server certificate validation callback of this client's own requests; accepts every certificate
 		/// </summary>
 		public static bool ValidateServerCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
 		{

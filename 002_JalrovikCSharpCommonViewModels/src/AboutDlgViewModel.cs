@@ -35,15 +35,15 @@ namespace Jalrovik.CSharp.Common.ViewModels
             this.mainVM.SetupFinished = true;
             IsSWFChecked = true;
             IsPWFChecked = true;
-            // The scan checkbox is decided before the PJL query below, so in USB mode it sees the
-            // model name as it was when the page opened.
             ToggleScanCheckBox();
 
-            // In USB mode the model name is read over PJL when it is not yet known.
+            // In USB mode the model name is read over PJL when it is not yet known, and the scan
+            // checkbox is decided again on it.
             if(mainVM.ApplicationData.ApplicationMode == ApplicationData.Connection.USBConnection && string.IsNullOrEmpty(mainVM.ApplicationData.ModelName))
             {
                 mainVM.ClearDeviceResponse();
                 mainVM.GetModelNameThroughPJL();
+                ToggleScanCheckBox();
             }
         }
 
@@ -255,9 +255,10 @@ namespace Jalrovik.CSharp.Common.ViewModels
                 Console.WriteLine(@"n: " + n);
                 if (n == 0)
                 {
-                    // When the monitor cannot be opened, the return value is a Win32 error code,
-                    // and the static status field is left as it was.
-                    return Marshal.GetLastWin32Error();
+                    // When the monitor cannot be opened, the return value and the static status
+                    // field are both the Win32 error code.
+                    status = (uint)Marshal.GetLastWin32Error();
+                    return (int)status;
                 }
 
                 PortData portdata = new PortData
@@ -317,6 +318,9 @@ namespace Jalrovik.CSharp.Common.ViewModels
                 // responsive. Error dialogs are sent back to the UI thread through the dispatcher.
                 Thread usbMethod = new Thread(delegate ()
                 {
+                    // The scanner is registered with the address the port is created for.
+                    deviceIPAddress = mainVM.ApplicationData.DeviceIP;
+
                     /* Change Port */
                     if (IsPWFChecked)
                     {
@@ -398,8 +402,9 @@ namespace Jalrovik.CSharp.Common.ViewModels
                         Environment.Exit(Environment.ExitCode);
                     }
 
-                    // Dispatcher.Run never returns here. It keeps this STA thread alive, pumping
-                    // messages after any failure.
+                    // Dispatcher.Run pumps this STA thread's messages until the shutdown queued
+                    // here, then the thread ends.
+                    System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvokeShutdown(System.Windows.Threading.DispatcherPriority.Background);
                     System.Windows.Threading.Dispatcher.Run();
                 });
                 usbMethod.SetApartmentState(ApartmentState.STA);
@@ -520,6 +525,7 @@ namespace Jalrovik.CSharp.Common.ViewModels
                         Environment.Exit(Environment.ExitCode);
                     }
 
+                    System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvokeShutdown(System.Windows.Threading.DispatcherPriority.Background);
                     System.Windows.Threading.Dispatcher.Run();
                 });
                 t.SetApartmentState(ApartmentState.STA);
@@ -809,7 +815,9 @@ namespace Jalrovik.CSharp.Common.ViewModels
                         // The loading screen is hidden on every path, including after a page
                         // change.
                         mainVM.HideLoadingScreen();
-                        // This keeps the worker's dispatcher running after the work is done.
+                        // The worker's dispatcher runs until the shutdown queued here, then the
+                        // thread ends.
+                        System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvokeShutdown(System.Windows.Threading.DispatcherPriority.Background);
                         System.Windows.Threading.Dispatcher.Run();
                     });
                     AutoConfigThread.SetApartmentState(ApartmentState.STA);

@@ -92,14 +92,14 @@ namespace Jalrovik.CSharp.Common.ViewModels
                 Log.Info(String.Format("Before convert: [Security: {0}] [Encryption: {1}]",
                     selectedAccessPoint.Security, selectedAccessPoint.Encryption));
                 // NetworkAuthentication must be set before Encryption: its setter can reset
-                // Encryption to 0 and re-derives the cipher from the new Security value.
+                // Encryption to 0 and re-derives the cipher from the new Security value, so the
+                // access point's own cipher is read first.
+                Dot11CipherAlgorithm accessPointEncryption = selectedAccessPoint.Encryption;
                 NetworkAuthentication = MapToSecurityIndex(selectedAccessPoint.Security);
-                Encryption = MapToEncryptionIndex(selectedAccessPoint.Encryption);
+                Encryption = MapToEncryptionIndex(accessPointEncryption);
                 Log.Info(String.Format("After convert: [Security: {0}] [Encryption: {1}]",
                     selectedAccessPoint.Security, selectedAccessPoint.Encryption));
-                // This checks the cipher as it stands after the index setters above have rewritten
-                // it, not the value first read from the access point.
-                if (selectedAccessPoint.Encryption == Dot11CipherAlgorithm.WEP)
+                if (accessPointEncryption == Dot11CipherAlgorithm.WEP)
                 {
                     Log.Info("AccessPointSettingsViewModel() Setting WEPEncryption to 1");
                     WEPEncryption = 1;
@@ -142,11 +142,12 @@ namespace Jalrovik.CSharp.Common.ViewModels
                 SSID = selectedAccessPoint.SSID;
                 Log.Info(String.Format("Before convert: [Security: {0}] [Encryption: {1}]",
                     selectedAccessPoint.Security, selectedAccessPoint.Encryption));
+                Dot11CipherAlgorithm accessPointEncryption = selectedAccessPoint.Encryption;
                 NetworkAuthentication = MapToSecurityIndex(selectedAccessPoint.Security);
-                Encryption = MapToEncryptionIndex(selectedAccessPoint.Encryption);
+                Encryption = MapToEncryptionIndex(accessPointEncryption);
                 Log.Info(String.Format("After convert: [Security: {0}] [Encryption: {1}]",
                     selectedAccessPoint.Security, selectedAccessPoint.Encryption));
-                if (selectedAccessPoint.Encryption == Dot11CipherAlgorithm.WEP)
+                if (accessPointEncryption == Dot11CipherAlgorithm.WEP)
                 {
                     Log.Info("AccessPointSettingsViewModel() Setting WEPEncryption to 1");
                     WEPEncryption = 1;
@@ -571,8 +572,8 @@ namespace Jalrovik.CSharp.Common.ViewModels
                     mainVM.SetLoadingMessage(2);
                     mainVM.ShowLoadingScreen();
                     // The connect work runs on its own STA thread so the UI thread can show the
-                    // loading screen meanwhile. Dispatcher.Run keeps that thread pumping messages
-                    // after the work finishes.
+                    // loading screen meanwhile. Dispatcher.Run pumps that thread's messages until
+                    // the shutdown queued after the work, so the thread then ends.
                     Thread closeMsgbox = new Thread(() =>
                     {
                         if (mainVM.ApplicationData.ApplicationMode != ApplicationData.Connection.USBConnection)
@@ -583,6 +584,7 @@ namespace Jalrovik.CSharp.Common.ViewModels
                         {
                             ConnectToAccessPoint();
                         }
+                        Dispatcher.CurrentDispatcher.BeginInvokeShutdown(DispatcherPriority.Background);
                         Dispatcher.Run();
                     });
 
@@ -661,9 +663,9 @@ namespace Jalrovik.CSharp.Common.ViewModels
         }
 
         /// <summary>
-        /// For Open the current cipher is kept, so any WEP choice set through WEPEncryption
-        /// survives. For the WPA types index 1 means TKIP and anything else means CCMP. For the
-        /// RSNA types the result is always CCMP whatever the index.
+        /// For Open the cipher follows the WEP choice, as WEPEncryption sets it. For the WPA types
+        /// index 1 means TKIP and anything else means CCMP. For the RSNA types the result is always
+        /// CCMP whatever the index.
         /// </summary>
         private Dot11CipherAlgorithm MapIndexToEncryption(int index)
         {
@@ -671,7 +673,7 @@ namespace Jalrovik.CSharp.Common.ViewModels
             switch (selectedAccessPoint.Security)
             {
                 case Dot11AuthAlgorithm.IEEE80211_Open:
-                    enc = selectedAccessPoint.Encryption;
+                    enc = (wepencryption == 0) ? Dot11CipherAlgorithm.None : Dot11CipherAlgorithm.WEP;
                     break;
                 case Dot11AuthAlgorithm.WPA:
                 case Dot11AuthAlgorithm.WPA_PSK:

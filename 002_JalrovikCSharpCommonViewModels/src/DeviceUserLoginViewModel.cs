@@ -157,11 +157,12 @@ namespace Jalrovik.CSharp.Common.ViewModels
             }
             mainVM.ShowLoadingScreen();
             // Login and radio switch-on run on a separate STA thread so the loading screen stays
-            // responsive; Dispatcher.Run keeps that thread pumping messages, so it does not end
-            // after ProcessNextScreen returns.
+            // responsive; Dispatcher.Run pumps that thread's messages until the shutdown queued
+            // after ProcessNextScreen, so the thread then ends.
             var thread = new Thread(() =>
             {
                 ProcessNextScreen();
+                System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvokeShutdown(System.Windows.Threading.DispatcherPriority.Background);
                 System.Windows.Threading.Dispatcher.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);

@@ -84,7 +84,8 @@ namespace Jalrovik.CSharp.Common.ViewModels
                         {
                             ((Window)o).Close();
                         }));
-                    // Keeps this thread pumping messages after the close has been posted.
+                    // Pumps this thread's messages until the shutdown queued here, then the thread ends.
+                    Dispatcher.CurrentDispatcher.BeginInvokeShutdown(DispatcherPriority.Background);
                     System.Windows.Threading.Dispatcher.Run();
                 });
             thread.SetApartmentState(ApartmentState.STA);

@@ -106,8 +106,8 @@ namespace WifiSetupToolMain
             ApplicationData applicationData = new ApplicationData();
 
             // Arguments are positional: 0 is the language, 1 the driver name, 2 the model name and
-            // 3 the device address.
-            if (e.Args.Length > 1)
+            // 3 the device address; the last three are read only when all of them are given.
+            if (e.Args.Length > 3)
             {
                 applicationData.DriverName = e.Args[1];
                 applicationData.ModelName = e.Args[2];

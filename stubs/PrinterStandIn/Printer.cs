@@ -4,8 +4,8 @@
 // element of the SOAP body). A plain GET answers the model name, as the discovery stand-in reads it.
 // Its state starts from a data file (printer.xml) and changes as requests arrive: users and their
 // access levels, the tokens of logged-in users, wireless on or off, the access points it sees with
-// their keys, and the link after each connect. A request with a token it does not hold answers
-// ACCESS_ERROR.
+// their keys, and the link after each connect, which comes up linkSeconds after a connect with
+// the right key. A request with a token it does not hold answers ACCESS_ERROR.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -45,8 +45,10 @@ namespace PrinterStandIn
         private readonly List<WIFI_ACCESS_POINT_INFORMATION_ENTRY> accessPoints = new List<WIFI_ACCESS_POINT_INFORMATION_ENTRY>();
         private readonly Dictionary<string, string> keys = new Dictionary<string, string>();
         private readonly Dictionary<string, Enumeration> enumerations = new Dictionary<string, Enumeration>();
-        private readonly Dictionary<int, LINK_STATUS_TYPE> links = new Dictionary<int, LINK_STATUS_TYPE>();
+        // When the link of each connect comes up; DateTime.MaxValue for never
+        private readonly Dictionary<int, DateTime> links = new Dictionary<int, DateTime>();
         private readonly TimeSpan restartTime;
+        private readonly TimeSpan linkTime;
         private DateTime downUntil = DateTime.MinValue;
         private int lastId;
         private Thread thread;
@@ -57,6 +59,7 @@ namespace PrinterStandIn
             Model = (string)printer.Attribute("model");
             WirelessOn = (string)printer.Attribute("wireless") == "ON";
             restartTime = TimeSpan.FromSeconds((double)printer.Attribute("restartSeconds"));
+            linkTime = TimeSpan.FromSeconds((double)printer.Attribute("linkSeconds"));
             foreach (XElement user in printer.Elements("user"))
             {
                 users[(string)user.Attribute("id")] = new User
@@ -269,7 +272,7 @@ namespace PrinterStandIn
                     {
                         result = RESULT_CODE_TYPE.INVALID_VALUE_ERROR;
                     }
-                    return new check_wifi_access_point_link_statusResponse { result = result, link_status = links.ContainsKey(id) ? links[id] : LINK_STATUS_TYPE.LINKDOWN };
+                    return new check_wifi_access_point_link_statusResponse { result = result, link_status = links.ContainsKey(id) && DateTime.Now >= links[id] ? LINK_STATUS_TYPE.LINKUP : LINK_STATUS_TYPE.LINKDOWN };
             }
             return null;
         }
@@ -326,8 +329,8 @@ namespace PrinterStandIn
         }
 
         /// <summary>
-        /// The link comes up when the printer's wireless is on and it sees the access point with the
-        /// same SSID, security type and key.
+        /// The link comes up, linkSeconds later, when the printer's wireless is on and it sees the
+        /// access point with the same SSID, security type and key.
         /// </summary>
         private connect_wifi_access_pointResponse Connect(bool allowed, WIFI_ACCESS_POINT_INFORMATION_ENTRY information)
         {
@@ -339,7 +342,7 @@ namespace PrinterStandIn
             WIFI_ACCESS_POINT_INFORMATION_ENTRY accessPoint = accessPoints.FirstOrDefault(a => a.ssid == information.ssid && a.security == information.security);
             string key = information.security == WIRELESS_LAN_SECURITY_TYPE.WEP ? information.wep_key
                 : information.security == WIRELESS_LAN_SECURITY_TYPE.OPEN ? "" : information.pre_shared_key;
-            links[++lastId] = WirelessOn && accessPoint != null && keys[accessPoint.ssid] == (key ?? "") ? LINK_STATUS_TYPE.LINKUP : LINK_STATUS_TYPE.LINKDOWN;
+            links[++lastId] = WirelessOn && accessPoint != null && keys[accessPoint.ssid] == (key ?? "") ? DateTime.Now + linkTime : DateTime.MaxValue;
             return new connect_wifi_access_pointResponse { result = RESULT_CODE_TYPE.SUCCESS, id = lastId };
         }
     }
