@@ -169,7 +169,7 @@ namespace Jalrovik.CSharp.Common.Services
 
 			int attempts = 0;
 			int maxAttempts = 2;
-			bool errorOccured = false;
+			bool requestSent = false;
 
 			do
 			{
@@ -208,7 +208,7 @@ namespace Jalrovik.CSharp.Common.Services
 						requestStream.Write(bytes, 0, bytes.Length);
 					}
 
-					errorOccured = true;
+					requestSent = true;
 				}
 
 				catch (Exception ex)
@@ -226,7 +226,7 @@ namespace Jalrovik.CSharp.Common.Services
 					}
 					else
 					{
-						errorOccured = false;
+						requestSent = false;
 					}
 
 					if (attempts >= maxAttempts)
@@ -237,7 +237,7 @@ namespace Jalrovik.CSharp.Common.Services
 
 				}
 			}
-			while (attempts < maxAttempts && !errorOccured);
+			while (attempts < maxAttempts && !requestSent);
 
 			Log.Info($"GetWebRequest() result is {(webRequest == null ? "" : "not")} null");
 			Log.Info("<<<<< GetWebRequest()");

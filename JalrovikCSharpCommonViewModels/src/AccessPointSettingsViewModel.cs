@@ -520,15 +520,15 @@ namespace Jalrovik.CSharp.Common.ViewModels
             {
                 try
                 {
-                    Thread closeMsgbox = new Thread(() =>
+                    Thread connectThread = new Thread(() =>
                     {
                         mainVM.ChangeViewModel(new SetupCompleteInformationViewModel(mainVM));
 
                         Dispatcher.Run();
                     });
 
-                    closeMsgbox.SetApartmentState(ApartmentState.STA);
-                    closeMsgbox.Start();
+                    connectThread.SetApartmentState(ApartmentState.STA);
+                    connectThread.Start();
                 }
                 catch (Exception e)
                 {
@@ -574,7 +574,7 @@ namespace Jalrovik.CSharp.Common.ViewModels
                     // The connect work runs on its own STA thread so the UI thread can show the
                     // loading screen meanwhile. Dispatcher.Run pumps that thread's messages until
                     // the shutdown queued after the work, so the thread then ends.
-                    Thread closeMsgbox = new Thread(() =>
+                    Thread connectThread = new Thread(() =>
                     {
                         if (mainVM.ApplicationData.ApplicationMode != ApplicationData.Connection.USBConnection)
                         {
@@ -588,8 +588,8 @@ namespace Jalrovik.CSharp.Common.ViewModels
                         Dispatcher.Run();
                     });
 
-                    closeMsgbox.SetApartmentState(ApartmentState.STA);
-                    closeMsgbox.Start();
+                    connectThread.SetApartmentState(ApartmentState.STA);
+                    connectThread.Start();
                 }
             }
             

@@ -316,7 +316,7 @@ namespace Jalrovik.CSharp.Common.ViewModels
             {
                 // The port and scan steps run on their own STA thread so the loading screen stays
                 // responsive. Error dialogs are sent back to the UI thread through the dispatcher.
-                Thread usbMethod = new Thread(delegate ()
+                Thread networkModeThread = new Thread(delegate ()
                 {
                     // The scanner is registered with the address the port is created for.
                     deviceIPAddress = mainVM.ApplicationData.DeviceIP;
@@ -325,12 +325,12 @@ namespace Jalrovik.CSharp.Common.ViewModels
                     if (IsPWFChecked)
                     {
                         /* Change Port */
-                        int hideIP = AddNewTCPIPPort.AddTCPIPPort(mainVM.ApplicationData.DeviceIP);
+                        int addPortResult = AddNewTCPIPPort.AddTCPIPPort(mainVM.ApplicationData.DeviceIP);
 
                         // A port counts as ready when the call returns 0 or when the monitor
                         // reports status 183, so a rerun against the same IP is not treated as a
                         // failure.
-                        if ((hideIP == 0) || AddNewTCPIPPort.status == 183)
+                        if ((addPortResult == 0) || AddNewTCPIPPort.status == 183)
                         {
                             isChangePortReady = true;
                         }
@@ -407,8 +407,8 @@ namespace Jalrovik.CSharp.Common.ViewModels
                     System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvokeShutdown(System.Windows.Threading.DispatcherPriority.Background);
                     System.Windows.Threading.Dispatcher.Run();
                 });
-                usbMethod.SetApartmentState(ApartmentState.STA);
-                usbMethod.Start();
+                networkModeThread.SetApartmentState(ApartmentState.STA);
+                networkModeThread.Start();
             }
             else
             {
@@ -452,10 +452,10 @@ namespace Jalrovik.CSharp.Common.ViewModels
                         if (IsPWFChecked)
                         {
                             /* Change Port */
-                            int hideIP =
+                            int addPortResult =
                                 AddNewTCPIPPort.AddTCPIPPort(deviceIPAddress);
 
-                            if ((hideIP == 0) || AddNewTCPIPPort.status == 183)
+                            if ((addPortResult == 0) || AddNewTCPIPPort.status == 183)
                             {
                                 isChangePortReady = true;
                             }
@@ -661,10 +661,10 @@ namespace Jalrovik.CSharp.Common.ViewModels
         {
             string KMTWAINDirectory
                 = @"C:\Windows\TWAIN_32\KMTWAIN\";
-            string OpsTWAINDirectory
+            string OpsTWAINExecutable
                 = @"C:\Windows\TWAIN_32\KMTWAIN\CreateSourceN.exe";
             bool isKMTWAINPresent = Directory.Exists(KMTWAINDirectory);
-            bool isOpsTWAINPresent = File.Exists(OpsTWAINDirectory);
+            bool isOpsTWAINPresent = File.Exists(OpsTWAINExecutable);
 
             // Both the folder and the executable must exist for TWAIN to count as installed.
             return isKMTWAINPresent && isOpsTWAINPresent;

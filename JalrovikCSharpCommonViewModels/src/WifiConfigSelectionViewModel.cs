@@ -121,7 +121,7 @@ namespace Jalrovik.CSharp.Common.ViewModels
                     mainVM.ShowLoadingScreen();
                     // PIN setup needs Wi-Fi on. If it is off, it is turned on only when the client
                     // mailslot is available, and the page changes only if PIN generation succeeds.
-                    Thread AutoConfigThread = new Thread(delegate ()
+                    Thread generatePINThread = new Thread(delegate ()
                     {
                         if (!mainVM.IsWifiON())
                         {
@@ -156,8 +156,8 @@ namespace Jalrovik.CSharp.Common.ViewModels
                         System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvokeShutdown(System.Windows.Threading.DispatcherPriority.Background);
                         System.Windows.Threading.Dispatcher.Run();
                     });
-                    AutoConfigThread.SetApartmentState(ApartmentState.STA);
-                    AutoConfigThread.Start();
+                    generatePINThread.SetApartmentState(ApartmentState.STA);
+                    generatePINThread.Start();
                 }
             }
             else if (ToolOption.Equals(HelperClasses.Properties.Resources.WelcomeScreen_Option2))

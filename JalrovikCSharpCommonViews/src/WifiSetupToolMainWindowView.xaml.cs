@@ -12,7 +12,7 @@ namespace Jalrovik.CSharp.Common.Views
     public partial class WifiSetupToolMainWindowView : System.Windows.Window
     {
         private WifiSetupToolMainWindowViewModel vm;
-        private LoadingScreen ld;
+        private LoadingScreen loadingScreen;
 
         public WifiSetupToolMainWindowView(ApplicationData appData)
         {
@@ -20,7 +20,7 @@ namespace Jalrovik.CSharp.Common.Views
             this.vm = new WifiSetupToolMainWindowViewModel(appData);
             // Created once and reused. Closing it hides it rather than closing it, because a
             // closed WPF window cannot be shown again.
-            this.ld = new LoadingScreen(vm);
+            this.loadingScreen = new LoadingScreen(vm);
             this.DataContext = vm;
             vm.OpenWindowEvent += OnOpenWindow;
             vm.OpenLoadingScreen += OpenLoadingScreen;
@@ -54,32 +54,32 @@ namespace Jalrovik.CSharp.Common.Views
         private void OpenLoadingScreen(object sender, System.EventArgs e)
         {
             // The message is set before Show so the screen never displays stale text.
-            this.ld.SetLoadingScreenMessage(this.vm.LoadingMessage);
-            this.ld.Owner = Application.Current.MainWindow;
-            if (this.ld != null)
+            this.loadingScreen.SetLoadingScreenMessage(this.vm.LoadingMessage);
+            this.loadingScreen.Owner = Application.Current.MainWindow;
+            if (this.loadingScreen != null)
             {
-                if (this.ld.Owner != null)
+                if (this.loadingScreen.Owner != null)
                 {
                     // Centers the loading screen on its owner. For example, owner Top 100 and
                     // Height 600 with screen Height 200 gives 100 + 300 - 100 = 300.
-                    this.ld.Top = this.ld.Owner.Top + ((this.ld.Owner.Height / 2) - (this.ld.Height / 2));
-                    this.ld.Left = this.ld.Owner.Left + ((this.ld.Owner.Width / 2) - (this.ld.Width / 2));
+                    this.loadingScreen.Top = this.loadingScreen.Owner.Top + ((this.loadingScreen.Owner.Height / 2) - (this.loadingScreen.Height / 2));
+                    this.loadingScreen.Left = this.loadingScreen.Owner.Left + ((this.loadingScreen.Owner.Width / 2) - (this.loadingScreen.Width / 2));
                 }
 
-                this.ld.Show();
+                this.loadingScreen.Show();
 
-                if (this.ld.Owner == null)
+                if (this.loadingScreen.Owner == null)
                 {
-                    this.ld.Owner = Application.Current.MainWindow;
+                    this.loadingScreen.Owner = Application.Current.MainWindow;
                 }
             }
         }
 
         private void CloseLoadingScreen(object sender, System.EventArgs e)
         {
-            if (this.ld != null)
+            if (this.loadingScreen != null)
             {
-                this.ld.Hide();
+                this.loadingScreen.Hide();
             }
         }
 
