@@ -604,11 +604,10 @@ namespace Jalrovik.CSharp.Common.ViewModels
         {
             Log.Info(String.Format("Selected AP: [SSID: {0}] [BSSID: {1}] [Security: {2}]",
                 selectedAccessPoint.SSID, selectedAccessPoint.BSSID, selectedAccessPoint.Security.ToString()));
-            // The initial value is overwritten by the out parameter; a null token means the login
-            // failed, and the same error as a rejected setting is shown in that case.
-            var result = DeviceController.LoginResult.NOT_VALID_USER;
+            // A null token means the login failed, and the same error as a rejected setting is
+            // shown in that case.
             var newUserToken = deviceController.LoginViaUserInput(targetDevice.IP, mainVM.Username,
-				mainVM.Password, mainVM.AuthMode, out result);
+				mainVM.Password, mainVM.AuthMode, out _);
             mainVM.UserToken = newUserToken;
 
             if (newUserToken != null)

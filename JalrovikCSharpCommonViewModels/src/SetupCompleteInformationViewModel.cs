@@ -264,7 +264,7 @@ namespace Jalrovik.CSharp.Common.ViewModels
                 PortData portdata = new PortData
                 {
                     dwVersion = 1,
-                    dwProtocol = (uint)1,
+                    dwProtocol = 1,
                     dwPortNumber = 9100,
                     dwReserved = 0,
                     sztPortName = portName,
@@ -415,7 +415,6 @@ namespace Jalrovik.CSharp.Common.ViewModels
                 string IPAddress = "";
                 Thread t = new Thread(delegate ()
                 {
-                    ipAddressUtility = null;
                     ipAddressUtility = new IPAddressUtility(mainVM);
                     IPAddress = ipAddressUtility.GetIPAddressInString();
                     Log.Debug("IPAddress String: " + IPAddress);

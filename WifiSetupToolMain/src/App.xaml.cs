@@ -122,12 +122,12 @@ namespace WifiSetupToolMain
 
             WifiSetupToolMainWindowView mainWindow = new WifiSetupToolMainWindowView(applicationData);
 
-            mainWindow.Title = $"{HelperClasses.Properties.Resources.Title}";
+            mainWindow.Title = HelperClasses.Properties.Resources.Title;
 
             //hebrew apparently is giving problems with the path on win10 so check for both
             if (Thread.CurrentThread.CurrentUICulture.EnglishName == "Arabic" || Thread.CurrentThread.CurrentUICulture.EnglishName == "Hebrew")
             {
-                Log.Info("Cha+nging FlowDirection to: RightToLeft");
+                Log.Info("Changing FlowDirection to: RightToLeft");
                 // EnglishName must match exactly, so only neutral Arabic or Hebrew cultures switch
                 // to right-to-left. For example, "ar-EG" reads "Arabic (Egypt)".
                 mainWindow.FlowDirection = System.Windows.FlowDirection.RightToLeft;
